@@ -94,6 +94,17 @@ namespace AcCheck
         }
     }
 
+    /// <summary>
+    /// Interaction logic for Welcome.xaml
+    /// </summary>
+    public partial class Welcome : Window
+    {
+        public Welcome()
+        {
+            InitializeComponent();
+        }
+    }
+
     public class CertificateList
     {
         public string Name { get; set; }
