@@ -8,7 +8,6 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
 using MaterialDesignThemes.Wpf;
-using AcCheck;
 using System.Linq.Expressions;
 
 namespace AcCheck
@@ -51,10 +50,10 @@ namespace AcCheck
         public static void Logger(string lines)
         {
             string roamingPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string pasta = roamingPath + "\\" + "PrideLix" + "\\" + "certMB" + "\\";
+            string pasta = roamingPath + "\\PrideLix\\certMB\\";
             VerifyDir(pasta);
 
-            string file = "reIssue" + "_" + "Log" + "." + "txt";
+            string file = "reIssue_Log.txt";
 
             try
             {
@@ -86,8 +85,8 @@ namespace AcCheck
         private async Task SplashCompleted()
         {
             await Task.Delay(2000);
-            Welcome Welcome = new Welcome();
-            Welcome.Show();
+            Welcome welcome = new Welcome();
+            welcome.Show();
             // The welcome window is shown before this one closes, so the app always has an open
             // window.
             Close();
