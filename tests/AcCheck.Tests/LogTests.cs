@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using AcCheck;
 using Xunit;
 
 namespace AcCheck.Tests
